@@ -14,7 +14,7 @@ namespace BOSTranslator
     public partial class CMTranslatorMainForm : Form
     {
         DataTable TranslationData;
-        string ApplicationDataPath;
+        internal static string ApplicationDataPath;
         string ApplicationPath;
         
         public CMTranslatorMainForm()
