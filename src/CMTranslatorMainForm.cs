@@ -302,8 +302,13 @@ namespace BOSTranslator
 
         private void ZipTranslation(string targetDirPath, string fileName)
         {
-            // Removes an old archive left inside the data folder so it is not packed into the new
-            // one. CreateFromDirectory throws if its destination file already exists.
+            // CreateFromDirectory throws if its destination file already exists, so the chosen file,
+            // which the save dialog let the user agree to overwrite, is replaced. An old archive left
+            // inside the data folder is removed so it is not packed into the new one.
+            if (File.Exists(fileName))
+            {
+                File.Delete(fileName);
+            }
             if (File.Exists(Path.Combine(targetDirPath, "Translations.zip")))
             {
                 File.Delete(Path.Combine(targetDirPath, "Translations.zip"));
