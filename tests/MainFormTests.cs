@@ -114,14 +114,15 @@ public class MainFormTests : IDisposable
         };
     }
 
-    List<DataTable> Tables()
+    // The grid's table of each tab, by the tab's caption.
+    Dictionary<string, DataTable> Tables()
     {
-        return Find<TabControl>(form).TabPages.Cast<TabPage>().Select(t => (DataTable)((DataGridView)t.Controls[0]).DataSource).ToList();
+        return Find<TabControl>(form).TabPages.Cast<TabPage>().ToDictionary(t => t.Text, t => (DataTable)((DataGridView)t.Controls[0]).DataSource);
     }
 
     string TabNames()
     {
-        return string.Join(",", Find<TabControl>(form).TabPages.Cast<TabPage>().Select(t => t.Text).OrderBy(n => n));
+        return string.Join(",", Tables().Keys.OrderBy(n => n));
     }
 
     static string Modules()
@@ -203,12 +204,12 @@ public class MainFormTests : IDisposable
         }));
 
         Assert.Equal(Modules(), TabNames());
-        foreach (DataTable table in Tables())
+        foreach (DataTable table in Tables().Values)
         {
             Assert.Equal(new[] { "index", "comment", "en", "fr" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.All(table.Rows.Cast<DataRow>(), row => Assert.Equal(DBNull.Value, row["fr"]));
         }
-        DataTable common = Tables().Single(t => t.Rows.Find("Save") != null);
+        DataTable common = Tables()["Common"];
         Assert.Equal("Save", common.Rows.Find("Save")["en"]);
         Assert.Equal("Toolbar button", common.Rows.Find("Save")["comment"]);
     }
@@ -224,10 +225,10 @@ public class MainFormTests : IDisposable
         Click("toolStripButtonLoadSupported", Pick("de", offered => Assert.Equal(new[] { "de" }, offered)));
 
         Assert.Equal(Modules(), TabNames());
-        DataTable common = Tables().Single(t => t.Rows.Find("Save") != null);
+        DataTable common = Tables()["Common"];
         Assert.Equal("Öffnen", common.Rows.Find("Open")["de"]);
         Assert.Equal(DBNull.Value, common.Rows.Find("Save")["de"]);
-        DataTable reports = Tables().Single(t => t != common);
+        DataTable reports = Tables()["Reports"];
         Assert.Equal("Monatsbericht", reports.Rows.Find("Title")["de"]);
     }
 
@@ -238,7 +239,7 @@ public class MainFormTests : IDisposable
         Assert.False(File.Exists(CommonFile("fr")));
 
         Click("toolStripButtonAddLanguage", Pick("fr"));
-        DataTable common = Tables().Single(t => t.Rows.Find("Save") != null);
+        DataTable common = Tables()["Common"];
         common.Rows.Find("Save")["fr"] = "Enregistrer";
         Click("toolStripButtonExport");
 
@@ -256,7 +257,7 @@ public class MainFormTests : IDisposable
         Assert.Empty(Tables());
 
         Click("toolStripButtonAddLanguage", Pick("fr"));
-        List<DataTable> built = Tables();
+        var built = Tables();
         Click("toolStripButtonLoadSupported", Press("Cancel"));
         Assert.Equal(built, Tables());
     }
@@ -266,7 +267,7 @@ public class MainFormTests : IDisposable
     {
         string zip = Path.Combine(profile, "out.zip");
         Click("toolStripButtonAddLanguage", Pick("fr"));
-        DataTable common = Tables().Single(t => t.Rows.Find("Save") != null);
+        DataTable common = Tables()["Common"];
         common.Rows.Find("Save")["fr"] = "Enregistrer";
         Click("toolStripButtonSend", SaveAs(zip));
         common.Rows.Find("Save")["fr"] = "Sauver";
