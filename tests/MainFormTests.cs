@@ -125,9 +125,9 @@ public class MainFormTests : IDisposable
         return string.Join(",", Tables().Keys.OrderBy(n => n));
     }
 
-    static string Modules()
+    static string Modules(string folder = null)
     {
-        return string.Join(",", Directory.GetDirectories(Shipped).Select(Path.GetFileName).OrderBy(n => n));
+        return string.Join(",", Directory.GetDirectories(folder ?? Shipped).Select(Path.GetFileName).OrderBy(n => n));
     }
 
     static Dictionary<string, ResXDataNode> ReadResx(string path)
@@ -155,7 +155,7 @@ public class MainFormTests : IDisposable
         {
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(data + file.Substring(Shipped.Length)));
         }
-        Assert.Equal(Modules(), string.Join(",", Directory.GetDirectories(data).Select(Path.GetFileName).OrderBy(n => n)));
+        Assert.Equal(Modules(), Modules(data));
     }
 
     [Fact]
@@ -275,7 +275,7 @@ public class MainFormTests : IDisposable
 
         using (ZipArchive archive = ZipFile.OpenRead(zip))
         {
-            var expected = Directory.GetDirectories(Shipped).Select(Path.GetFileName)
+            var expected = Modules().Split(',')
                 .SelectMany(m => new[] { "", ".de", ".fr" }.Select(c => m + "/Localization" + c + ".resx"));
             Assert.Equal(expected.OrderBy(n => n), archive.Entries.Select(e => e.FullName.Replace('\\', '/')).OrderBy(n => n));
             using (var reader = new StreamReader(archive.GetEntry("Common/Localization.fr.resx").Open()))
