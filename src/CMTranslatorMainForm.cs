@@ -260,29 +260,29 @@ namespace BOSTranslator
                             File.Delete(resxpath);
                         }
 
-                        ResXResourceWriter resxWriter = new ResXResourceWriter(resxpath);
-
-                        for (int j = 0; j < TranslationData.Rows.Count; j++)
+                        using (ResXResourceWriter resxWriter = new ResXResourceWriter(resxpath))
                         {
-                            DataRow row = TranslationData.Rows[j];
-
-                            object res = row[i];
-                            string translatedString = (string)row[2];                        
-
-                            // Empty cells, including every cell of a newly added language, are
-                            // written with the English text. So each language file always holds
-                            // every key, and a new language file starts as a copy of English.
-                            if (res is string)
+                            for (int j = 0; j < TranslationData.Rows.Count; j++)
                             {
-                                translatedString = (string)row[i];
-                            }
+                                DataRow row = TranslationData.Rows[j];
+
+                                object res = row[i];
+                                string translatedString = Convert.ToString(row[2]);
+
+                                // Empty cells, including every cell of a newly added language, are
+                                // written with the English text. So each language file always holds
+                                // every key, and a new language file starts as a copy of English.
+                                if (res is string)
+                                {
+                                    translatedString = (string)row[i];
+                                }
                             
-                            ResXDataNode resXDataNode = new ResXDataNode((string)row[0], translatedString);
-                            resXDataNode.Comment = (string)row[1];
-                            resxWriter.AddResource(resXDataNode);
+                                ResXDataNode resXDataNode = new ResXDataNode((string)row[0], translatedString);
+                                resXDataNode.Comment = Convert.ToString(row[1]);
+                                resxWriter.AddResource(resXDataNode);
+                            }
+                            resxWriter.Generate();
                         }
-                        resxWriter.Generate();
-                        resxWriter.Close();
                     }
                 }
             }

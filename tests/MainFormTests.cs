@@ -241,12 +241,15 @@ public class MainFormTests : IDisposable
         Click("toolStripButtonAddLanguage", Pick("fr"));
         DataTable common = Tables()["Common"];
         common.Rows.Find("Save")["fr"] = "Enregistrer";
+        // A row added in the grid holds DBNull in every cell but its key.
+        common.Rows.Add("Exit");
         Click("toolStripButtonExport");
 
         Dictionary<string, ResXDataNode> saved = ReadResx(CommonFile("fr"));
         Assert.Equal("Enregistrer", Value(saved["Save"]));
         Assert.Equal("Toolbar button", saved["Save"].Comment);
         Assert.Equal("Open", Value(saved["Open"]));
+        Assert.Equal("", Value(saved["Exit"]));
         Assert.Equal(new[] { "Print", "Title" }, ReadResx(Path.Combine(data, "Reports", "Localization.fr.resx")).Keys.OrderBy(k => k));
     }
 
