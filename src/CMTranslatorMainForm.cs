@@ -89,12 +89,12 @@ namespace BOSTranslator
                     TranslationData.Columns.Add("comment", typeof(string));
                     TranslationData.Columns.Add("en", typeof(string));
 
-                    var ResXResourceEnumerator = new ResXResourceReader(directory + @"\Localization.resx") { UseResXDataNodes = true }.GetEnumerator();
+                    var resXEnumerator = new ResXResourceReader(directory + @"\Localization.resx") { UseResXDataNodes = true }.GetEnumerator();
 
 
-                    while (ResXResourceEnumerator.MoveNext())
+                    while (resXEnumerator.MoveNext())
                     {
-                        ResXDataNode resXDataNode = (ResXDataNode)ResXResourceEnumerator.Value;
+                        ResXDataNode resXDataNode = (ResXDataNode)resXEnumerator.Value;
                         DataRow mainDataRow = TranslationData.NewRow();
                         mainDataRow["index"] = resXDataNode.Name;
                         mainDataRow["comment"] = resXDataNode.Comment;
@@ -107,26 +107,26 @@ namespace BOSTranslator
                     }
                     // The same English enumerator is walked again once for each selected language,
                     // so it must be rewound here and after each language.
-                    ResXResourceEnumerator.Reset();
+                    resXEnumerator.Reset();
                     
                     foreach (CultureInfo item in createLanguageTableForm.SelectedItems)
                     {
                         TranslationData.Columns.Add(item.Name, typeof(string));
-                        var ResXResourceReader = new ResXResourceReader(directory + @"\Localization." + item.Name + ".resx") { UseResXDataNodes = true };
-                        var ResXResourceReadlocalizedEnumerator = ResXResourceReader.GetEnumerator();
+                        var resXLocalizedReader = new ResXResourceReader(directory + @"\Localization." + item.Name + ".resx") { UseResXDataNodes = true };
+                        var resXLocalizedEnumerator = resXLocalizedReader.GetEnumerator();
 
-                        while (ResXResourceEnumerator.MoveNext())
+                        while (resXEnumerator.MoveNext())
                         {
-                            ResXDataNode resXDataNode = (ResXDataNode)ResXResourceEnumerator.Value;
+                            ResXDataNode resXDataNode = (ResXDataNode)resXEnumerator.Value;
                             // Doubling single quotes keeps key names containing an apostrophe
                             // valid inside the filter expression. The [0] always finds a row,
                             // because every key of this file was added above.
                             DataRow dataRow = TranslationData.Select("index='"+ resXDataNode.Name.Replace("'", "''")  +"'")[0];
                             // Every main key scans the whole language file. Keys missing there, or
                             // with non-string values, leave the cell empty.
-                            while (ResXResourceReadlocalizedEnumerator.MoveNext())
+                            while (resXLocalizedEnumerator.MoveNext())
                             {
-                                ResXDataNode resXDataLocalizedNode = (ResXDataNode)ResXResourceReadlocalizedEnumerator.Value;
+                                ResXDataNode resXDataLocalizedNode = (ResXDataNode)resXLocalizedEnumerator.Value;
                                 if (resXDataLocalizedNode.Name == resXDataNode.Name)
                                 {
                                     var val = resXDataLocalizedNode.GetValue((System.ComponentModel.Design.ITypeResolutionService)null);
@@ -137,9 +137,9 @@ namespace BOSTranslator
                                     }
                                 }
                             }
-                            ResXResourceReadlocalizedEnumerator.Reset();
+                            resXLocalizedEnumerator.Reset();
                         }
-                        ResXResourceEnumerator.Reset();
+                        resXEnumerator.Reset();
                     }
                     
                     dataGridView1 = new DataGridView();
@@ -188,12 +188,12 @@ namespace BOSTranslator
                     TranslationData.PrimaryKey = new DataColumn[] { indexColumn };
                     TranslationData.Columns.Add("comment", typeof(string));
                     TranslationData.Columns.Add("en", typeof(string));
-                    var ResXResourceEnumerator = new ResXResourceReader(directory + @"\Localization.resx") { UseResXDataNodes = true }.GetEnumerator();
+                    var resXEnumerator = new ResXResourceReader(directory + @"\Localization.resx") { UseResXDataNodes = true }.GetEnumerator();
 
 
-                    while (ResXResourceEnumerator.MoveNext())
+                    while (resXEnumerator.MoveNext())
                     {
-                        ResXDataNode resXDataNode = (ResXDataNode)ResXResourceEnumerator.Value;
+                        ResXDataNode resXDataNode = (ResXDataNode)resXEnumerator.Value;
                         DataRow mainDataRow = TranslationData.NewRow();
                         mainDataRow["index"] = resXDataNode.Name;
                         mainDataRow["comment"] = resXDataNode.Comment;
@@ -202,7 +202,7 @@ namespace BOSTranslator
 
                         TranslationData.Rows.Add(mainDataRow);
                     }
-                    ResXResourceEnumerator.Reset();
+                    resXEnumerator.Reset();
                     
                     // New languages get empty columns only; no existing language file is read.
                     foreach (CultureInfo item in createLanguageTableForm.SelectedItems)
