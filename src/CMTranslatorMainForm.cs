@@ -99,8 +99,7 @@ namespace BOSTranslator
                         mainDataRow["index"] = resXDataNode.Name;
                         mainDataRow["comment"] = resXDataNode.Comment;
                         // Every entry in Localization.resx must be a string, or this cast throws.
-                        string enValue = (string)resXDataNode.GetValue((System.ComponentModel.Design.ITypeResolutionService)null);
-                        mainDataRow["en"] = enValue;
+                        mainDataRow["en"] = (string)resXDataNode.GetValue((System.ComponentModel.Design.ITypeResolutionService)null);
 
                         // Name is the primary key, so a repeated name throws here.
                         TranslationData.Rows.Add(mainDataRow);
@@ -132,8 +131,7 @@ namespace BOSTranslator
                                     var val = resXDataLocalizedNode.GetValue((System.ComponentModel.Design.ITypeResolutionService)null);
                                     if (val is string)
                                     {
-                                        string localizedValue = (string)val;
-                                        dataRow[item.Name] = localizedValue;
+                                        dataRow[item.Name] = val;
                                     }
                                 }
                             }
@@ -197,8 +195,7 @@ namespace BOSTranslator
                         DataRow mainDataRow = TranslationData.NewRow();
                         mainDataRow["index"] = resXDataNode.Name;
                         mainDataRow["comment"] = resXDataNode.Comment;
-                        string enValue = (string)resXDataNode.GetValue((System.ComponentModel.Design.ITypeResolutionService)null);
-                        mainDataRow["en"] = enValue;
+                        mainDataRow["en"] = (string)resXDataNode.GetValue((System.ComponentModel.Design.ITypeResolutionService)null);
 
                         TranslationData.Rows.Add(mainDataRow);
                     }
